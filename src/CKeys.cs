@@ -1,0 +1,10 @@
+namespace DALI
+{
+    /// <summary>
+    /// 更新フラグのキー
+    /// </summary>
+    public enum CKeys
+    {
+        KEY_NONE
+    }
+}
