@@ -78,6 +78,64 @@ namespace DALI
         }
 
         /// <summary>
+        /// コマンドの送信 DAPC(999)は(アドレス&0xFE, データ)、255以下は(アドレス, コマンド)、
+        /// 256以上の特殊コマンドは(0xA1 + ((コマンド-256)<<1), データ)のフレームを送る。
+        /// 設定コマンド(種別2)は2回送信する。戻り値 応答値 -1:応答なし -2:衝突
+        /// </summary>
+        public int CWrite_ManCmd(int command, int address, int data)
+        {
+            int adrByte;
+            int dataByte;
+            int answer = -1;
+            int count = 1;
+
+            if (command == 999)
+            {
+                adrByte = address & 0xFE;
+                dataByte = data;
+            }
+            else if (command <= 255)
+            {
+                adrByte = address;
+                dataByte = command;
+            }
+            else
+            {
+                adrByte = 0xA1 + ((command - 256) << 1);
+                dataByte = data;
+            }
+
+            if (CGet_CmdKind(command) == 2)
+            {
+                count = 2;
+            }
+            for (int n = 0; n < count; n++)
+            {
+                answer = m_dalictrl.Send(adrByte, dataByte);
+                if (m_logform != null && !m_logform.IsDisposed)
+                {
+                    m_logform.AddLog(CGet_CmdName(command).Trim() + "  " + CmdToStringBased2(adrByte, dataByte)
+                        + "  " + CAnswerToString(answer));
+                }
+            }
+            return answer;
+        }
+
+        // 応答の表示文字列
+        public string CAnswerToString(int answer)
+        {
+            if (answer == -1)
+            {
+                return "no answer";
+            }
+            if (answer == -2)
+            {
+                return "collision";
+            }
+            return answer.ToString() + " (" + System.Convert.ToString(answer, 2).PadLeft(8, '0') + ")";
+        }
+
+        /// <summary>
         /// Formats two values as binary groups joined by two spaces; e.g. cmd1 = 5 and cmd2 = 160
         /// give "00000101  10100000". PadLeft only widens, so values above 255 give more than eight
         /// digits and negative values give 32.
