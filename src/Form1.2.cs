@@ -92,6 +92,14 @@ namespace DALI
             // type and keep their Set buttons disabled.
             SelectNode = "";
             Nodetype ="DALI ";
+
+            //DALIマスターの接続
+            CmdList = new CCmdList(daliControl);
+            CmdList.m_logform = logform;
+            daliControl.Start(setting.GetString("Port"));
+            InitQueryView();
+            CreateArrays();
+            Update_TreeView();
         }
 
         // TreeViewのフォーカスが外れた時の処理
@@ -1084,6 +1092,197 @@ namespace DALI
             else { textBoxSS12.Enabled = true; }
             labelS12.ForeColor = Color.IndianRed;
             Make_arUpdateFlg(12);
+        }
+
+        //選択コードからアドレスバイトを求める (短アドレス:(a<<1)|1 グループ:0x80|(g<<1)|1 ブロードキャスト:255)
+        private int GetAdrFlag(int selectFlg)
+        {
+            int adrFlag = 0;
+
+            if (0 <= selectFlg && selectFlg <= 63) /* then... */
+            {
+                adrFlag = (selectFlg << 1) | 1;
+            }
+            else if (64 <= selectFlg && selectFlg <= 79) /* then... */
+            {
+                adrFlag = (selectFlg << 1) | 128 | 1;
+            }
+            else if (selectFlg == 127) /* then... */
+            {
+                adrFlag = 255;
+            }
+            return adrFlag;
+        }
+
+        //ダイレクト制御ボタン (Off:0 Up:1 Down:2 Step up:3 Step down:4 Max:5 Min:6)
+        private void btnDirectControl_Click(object sender, EventArgs e)
+        {
+            int command = 0;
+
+            if (sender == btnUp) /* then... */
+            {
+                command = 1;
+            }
+            else if (sender == btnDown) /* then... */
+            {
+                command = 2;
+            }
+            else if (sender == btnStepup) /* then... */
+            {
+                command = 3;
+            }
+            else if (sender == btnStepdown) /* then... */
+            {
+                command = 4;
+            }
+            else if (sender == btnMax) /* then... */
+            {
+                command = 5;
+            }
+            else if (sender == btnMin) /* then... */
+            {
+                command = 6;
+            }
+
+            CmdList.CWrite_ManCmd(command, GetAdrFlag(getSelectedAddress("")), command);
+        }
+
+        //Directボタン (DAPC)
+        private void btnDirect_Click(object sender, EventArgs e)
+        {
+            int data = Convert.ToInt32(txtDirectValue.Text);
+
+            CmdList.CWrite_ManCmd(999, GetAdrFlag(getSelectedAddress("")), data);
+        }
+
+        //Go to sceneボタン (16 + シーン番号)
+        private void btnGotoScene_Click(object sender, EventArgs e)
+        {
+            int command = 16 + Convert.ToInt32(cmbSelectScene.Text);
+
+            CmdList.CWrite_ManCmd(command, GetAdrFlag(getSelectedAddress("")), command);
+        }
+
+        //ダイレクト値の入力チェック (0～255でDirectボタン有効)
+        private void txtDirectValue_TextChanged(object sender, EventArgs e)
+        {
+            if (Check_input(txtDirectValue.Text, 1) == false) /* then... */
+            {
+                return;
+            }
+            if (txtDirectValue.Text == "") /* then... */
+            {
+                btnDirect.Enabled = false;
+            }
+            else /* else... */
+            {
+                btnDirect.Enabled = (Convert.ToUInt32(txtDirectValue.Text) < 256);
+            }
+        }
+
+        //設定値の入力チェック
+        private void txtSettingValue_TextChanged(object sender, EventArgs e)
+        {
+            Check_input(txtSettingValue.Text, 2);
+        }
+
+        //Settingの場合 (設定を選び、機器・グループ・ブロードキャストを選択した時にSetボタン有効)
+        private void cmbSelectSetting_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            int selectFlg = getSelectedAddress("");
+
+            if (cmbSelectSetting.SelectedIndex >= 0 && ((0 <= selectFlg && selectFlg <= 79) || selectFlg == 127)) /* then... */
+            {
+                btnSetting.Enabled = true;
+            }
+            else /* else... */
+            {
+                btnSetting.Enabled = false;
+            }
+        }
+
+        //グループ番号の入力 (0～15以外は-1)
+        private int InputGroup(string title)
+        {
+            int group;
+            string answer = Microsoft.VisualBasic.Interaction.InputBox("Group (0-15)", title, "", -1, -1);
+
+            if (int.TryParse(answer, out group) == false || group < 0 || group > 15) /* then... */
+            {
+                return -1;
+            }
+            return group;
+        }
+
+        //Add to Groupメニューの処理 (96 + グループ番号)
+        private void addToGroupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int adrFlag = GetAdrFlag(getSelectedAddress(""));
+            int group = InputGroup("Add to Group");
+
+            if (group >= 0) /* then... */
+            {
+                CmdList.CWrite_ManCmd(96 + group, adrFlag, 96 + group);
+                refreshToolStripMenuItem_Click(sender, e);
+            }
+        }
+
+        //Remove from Groupメニューの処理 (112 + グループ番号)
+        private void removeFromGroupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int adrFlag = GetAdrFlag(getSelectedAddress(""));
+            int group = InputGroup("Remove from Group");
+
+            if (group >= 0) /* then... */
+            {
+                CmdList.CWrite_ManCmd(112 + group, adrFlag, 112 + group);
+                refreshToolStripMenuItem_Click(sender, e);
+            }
+        }
+
+        //Change Short Addressメニューの処理 (選択したアドレスでfrmDirectAlloc表示)
+        private void changeShortAddressToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmDirectAlloc MakeAdrress = null;
+            MakeAdrress = new frmDirectAlloc();
+
+            MakeAdrress.clsCmdlist = CmdList;
+            MakeAdrress.clsDALIControl = daliControl;
+            MakeAdrress.logform = logform;
+            MakeAdrress.selectedAdr = new int[] { getSelectedAddress("") };
+            MakeAdrress.ShowDialog();
+            if (MakeAdrress.DirFlg == 1) /* then... */
+            {
+                CreateArrays_Limit(MakeAdrress.HitAdd);
+                Update_TreeView();
+                CreateQueryView();
+            }
+        }
+
+        //Serialメニューの処理 (ポートの再接続)
+        private void serialToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string portName = Microsoft.VisualBasic.Interaction.InputBox("Port", "Serial", daliControl.PortName, -1, -1);
+
+            if (portName != "") /* then... */
+            {
+                daliControl.Stop();
+                daliControl.Start(portName);
+                refreshToolStripMenuItem_Click(sender, e);
+            }
+        }
+
+        //TDAPC Sequenceメニューの処理 (ENABLE DAPC SEQUENCEの後にDAPC)
+        private void tDAPCSequenceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int selectFlg = getSelectedAddress("");
+
+            if (selectFlg < 0 || txtDirectValue.Text == "") /* then... */
+            {
+                return;
+            }
+            CmdList.CWrite_ManCmd(9, GetAdrFlag(selectFlg), 9);
+            CmdList.CWrite_ManCmd(999, GetAdrFlag(selectFlg), Convert.ToInt32(txtDirectValue.Text));
         }
 
     }

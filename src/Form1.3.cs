@@ -349,6 +349,29 @@ namespace DALI
 			return true;
 		}
 		/// <summary>
+		/// SaveCsvFileの逆: 1行16項目(Shift-JIS)をシーンのテキストボックスへ読み込む
+		/// </summary>
+		private bool LoadCsvFile(string path)
+		{
+			string data = null;
+			string[] fields = null;
+			System.IO.StreamReader sr = null;
+
+			sr = new System.IO.StreamReader(path, System.Text.Encoding.GetEncoding("shift-jis"));
+			data = sr.ReadLine();
+			sr.Close();
+			if ( data == null )
+				return false;
+
+			fields = data.Split(',');
+			for (int i = 0; (i < this.arTextBox.Length) && (i < fields.Length); i++)
+			{
+				this.arTextBox[i].Text = fields[i];
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// The combo box index is the position in each list. Fade time index 0 to 15 equals the
 		/// fade time code. Fade rate starts at code 1, so index = rate code - 1; UpdateView relies
 		/// on that offset.
@@ -635,6 +658,144 @@ namespace DALI
 					sValue = "";
 				this.listView1.Items[index].SubItems.Add(sValue);
 			}
+		}
+
+		/// <summary>
+		/// ノード名から選択コードを求める ""は前回クリックしたノード
+		/// 0-63:短アドレス 64+n:グループ 127:ブロードキャスト -1:その他
+		/// </summary>
+		public int getSelectedAddress(string node)
+		{
+			if ( node == "" )
+				node = this.SelectNode;
+
+			if ( node == "Broadcast" )
+				return 127;
+			if ( node.StartsWith("Group ") )
+				return 64 + Convert.ToInt32(node.Substring(6));
+			if ( node.StartsWith("Address ") )
+				return Convert.ToInt32(node.Substring(8));
+			return -1;
+		}
+
+		/// <summary>
+		/// 全アドレス(0-63)でCreateArrays_Limit
+		/// </summary>
+		private void CreateArrays()
+		{
+			int[] arAdd = new int[64];
+
+			for (int i = 0; i < arAdd.Length; i++)
+				arAdd[i] = i;
+			this.CreateArrays_Limit(arAdd);
+		}
+
+		/// <summary>
+		/// 指定アドレスのうちQUERY CONTROL GEARに応答する機器のCSlaveを作り、
+		/// QUERY GROUPSでグループに振り分ける。グループのメンバーはアドレス順に並べる。
+		/// </summary>
+		private void CreateArrays_Limit(int[] addresses)
+		{
+			System.Collections.Generic.List<CSlave>[] arMember = new System.Collections.Generic.List<CSlave>[16];
+			CSlave Slave = null;
+			int adrFlag;
+			int groups;
+			int answer;
+			int i, j;
+
+			this.arSlave = new CSlave[64];
+			this.arGroup = new CGroup[16];
+			for ( i = 0; i < 16; i++ )
+				arMember[i] = new System.Collections.Generic.List<CSlave>();
+
+			for ( i = 0; i < addresses.Length; i++ )
+			{
+				adrFlag = (addresses[i] << 1) | 1;
+				// 145: QUERY CONTROL GEAR
+				if ( this.CmdList.CWrite_ManCmd(145, adrFlag, 0) == -1 )
+					continue;
+
+				Slave = new CSlave();
+				Slave.Address = addresses[i];
+				this.arSlave[addresses[i]] = Slave;
+
+				// 192: QUERY GROUPS (0- 7)  193: QUERY GROUPS (8-15)
+				groups = 0;
+				answer = this.CmdList.CWrite_ManCmd(192, adrFlag, 0);
+				if ( answer >= 0 )
+					groups = answer;
+				answer = this.CmdList.CWrite_ManCmd(193, adrFlag, 0);
+				if ( answer >= 0 )
+					groups = groups | (answer << 8);
+
+				for ( j = 0; j < 16; j++ )
+				{
+					if ( (groups & (1 << j)) == 0 )
+						continue;
+					arMember[j].Add(Slave);
+					Slave.bGroupAssign = true;
+				}
+			}
+
+			for ( i = 0; i < 16; i++ )
+			{
+				this.arGroup[i] = new CGroup();
+				this.arGroup[i].arSlave = arMember[i].ToArray();
+				if ( this.arGroup[i].arSlave.Length < 2 )
+					continue;
+
+				int[] arAdd = new int[this.arGroup[i].arSlave.Length];
+				for ( j = 0; j < arAdd.Length; j++ )
+					arAdd[j] = this.arGroup[i].arSlave[j].Address;
+				this.Slave_sort(this.arGroup[i], arAdd, 0, arAdd.Length - 1);
+			}
+		}
+
+		/// <summary>
+		/// 機器の値を問い合わせてCSlaveに入れる。応答がない値は-1のまま。
+		/// </summary>
+		private void QuerySlave(int address)
+		{
+			CSlave Slave = this.arSlave[address];
+			int adrFlag = (address << 1) | 1;
+			int fade;
+
+			if ( Slave == null )
+				return;
+
+			Slave.ActualLevel = this.QueryValue(160, adrFlag);
+			Slave.PhisicalMinLevel = this.QueryValue(154, adrFlag);
+			Slave.MinLevel = this.QueryValue(162, adrFlag);
+			Slave.MaxLevel = this.QueryValue(161, adrFlag);
+			Slave.PowerOnLevel = this.QueryValue(163, adrFlag);
+			Slave.SystemFailureLevel = this.QueryValue(164, adrFlag);
+			// 上位4ビット:Fade Time 下位4ビット:Fade Rate
+			fade = this.QueryValue(165, adrFlag);
+			if ( fade >= 0 )
+			{
+				Slave.Fadetime = (fade >> 4) & 0xf;
+				Slave.Faderate = fade & 0xf;
+			}
+			else
+			{
+				Slave.Fadetime = -1;
+				Slave.Faderate = -1;
+			}
+			Slave.DTR = this.QueryValue(152, adrFlag);
+			for (int i = 0; i < 16; i++)
+			{
+				Slave.Scene[i] = this.QueryValue(176 + i, adrFlag);
+			}
+		}
+
+		// 問い合わせ (応答なし・衝突は-1)
+		private int QueryValue(int command, int adrFlag)
+		{
+			int answer = this.CmdList.CWrite_ManCmd(command, adrFlag, 0);
+
+			if ( answer < 0 )
+				return -1;
+			return answer;
 		}
 
 		/// <summary>
@@ -967,7 +1128,7 @@ namespace DALI
 			{
 				try
 				{
-					this.ReleaseResources();
+					this.ReleaseComponents();
 				}
 				finally
 				{
