@@ -26,7 +26,6 @@ namespace DALI
             {
                 port = new SerialPort(portName, 38400, Parity.None, 8, StopBits.One);
                 port.ReadTimeout = 500;
-                port.WriteTimeout = 500;
                 port.Open();
                 OpenFlg = 1;
             }
@@ -42,13 +41,7 @@ namespace DALI
         {
             if (port != null)
             {
-                try
-                {
-                    port.Close();
-                }
-                catch (Exception)
-                {
-                }
+                port.Close();
                 port = null;
             }
             OpenFlg = 0;
@@ -83,7 +76,7 @@ namespace DALI
         // 3バイト送信して2バイト受信 (クローズ中またはタイムアウトはnull)
         int[] Request(int kind, int address, int data)
         {
-            if (port == null || !port.IsOpen)
+            if (port == null)
             {
                 return null;
             }

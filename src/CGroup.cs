@@ -7,7 +7,7 @@ namespace DALI
     /// </summary>
     public class CGroup
     {
-        public CSlave[] arSlave = new CSlave[0];
+        public CSlave[] arSlave;
         public TreeNode Node;
     }
 }

@@ -1201,43 +1201,29 @@ namespace DALI
             }
         }
 
-        //グループ番号の入力 (0～15以外は-1)
-        private int InputGroup(string title)
+        //グループ番号(0～15)を入力し、command + グループ番号を選択したアドレスへ送ってツリーを更新
+        private void SendGroupCommand(int command, string title)
         {
             int group;
             string answer = Microsoft.VisualBasic.Interaction.InputBox("Group (0-15)", title, "", -1, -1);
 
-            if (int.TryParse(answer, out group) == false || group < 0 || group > 15) /* then... */
+            if (int.TryParse(answer, out group) && group >= 0 && group <= 15) /* then... */
             {
-                return -1;
+                CmdList.CWrite_ManCmd(command + group, GetAdrFlag(getSelectedAddress("")), command + group);
+                refreshToolStripMenuItem_Click(this, EventArgs.Empty);
             }
-            return group;
         }
 
         //Add to Groupメニューの処理 (96 + グループ番号)
         private void addToGroupToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int adrFlag = GetAdrFlag(getSelectedAddress(""));
-            int group = InputGroup("Add to Group");
-
-            if (group >= 0) /* then... */
-            {
-                CmdList.CWrite_ManCmd(96 + group, adrFlag, 96 + group);
-                refreshToolStripMenuItem_Click(sender, e);
-            }
+            SendGroupCommand(96, "Add to Group");
         }
 
         //Remove from Groupメニューの処理 (112 + グループ番号)
         private void removeFromGroupToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int adrFlag = GetAdrFlag(getSelectedAddress(""));
-            int group = InputGroup("Remove from Group");
-
-            if (group >= 0) /* then... */
-            {
-                CmdList.CWrite_ManCmd(112 + group, adrFlag, 112 + group);
-                refreshToolStripMenuItem_Click(sender, e);
-            }
+            SendGroupCommand(112, "Remove from Group");
         }
 
         //Change Short Addressメニューの処理 (選択したアドレスでfrmDirectAlloc表示)

@@ -33,7 +33,6 @@ namespace DALI
         {
             List<int> given = new List<int>();
             RAFlg = 0;
-            HitAdd = new int[0];
             lstAddress.Items.Clear();
             Cursor = Cursors.WaitCursor;
 
@@ -42,7 +41,7 @@ namespace DALI
             clsCmdlist.CWrite_ManCmd(259, 0, 0);        // RANDOMISE
 
             int next = 0;
-            for (int loop = 0; loop < 64 && next < 64; loop++)
+            for (int loop = 0; loop < 64; loop++)
             {
                 // 未割り当ての機器がなければ終了
                 if (!Compare(0xFFFFFF))

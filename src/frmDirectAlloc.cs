@@ -36,7 +36,7 @@ namespace DALI
         private void frmDirectAlloc_Load(object sender, EventArgs e)
         {
             RefreshList();
-            if (selectedAdr != null && selectedAdr.Length > 0 && selectedAdr[0] >= 0)
+            if (selectedAdr[0] >= 0)
             {
                 lstAddress.SelectedItem = "Address " + selectedAdr[0];
             }

@@ -35,13 +35,9 @@ namespace DALI
         // コマンド一覧の作成
         private void frmManCommand_Load(object sender, EventArgs e)
         {
-            if (CCmdList.clsCmdlist == null)
-            {
-                return;
-            }
             foreach (CCmd cmd in CCmdList.clsCmdlist)
             {
-                if (cmd != null && !string.IsNullOrEmpty(cmd.CmdName))
+                if (!string.IsNullOrEmpty(cmd.CmdName))
                 {
                     cmbCommand.Items.Add(cmd.CmdName);
                 }

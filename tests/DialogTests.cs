@@ -25,21 +25,17 @@ namespace DALI.Tests
             dali.Stop();
         }
 
-        // ダイアログをShowDialogで開き、actで操作してから閉じる (act内の例外は閉じた後に投げ直す)
+        // ダイアログをShowDialogで開き、actで操作してから閉じる (act内の例外はUi.Runが投げ直す)
         static DialogResult Drive(Form form, Action<Form> act)
         {
-            Exception error = null;
             Ui.OnDialog(f =>
             {
-                try { act(f); }
-                catch (Exception ex) { error = ex; }
+                act(f);
                 if (f.Visible)
                     f.Close();
             });
             DialogResult result = form.ShowDialog();
             form.Dispose();
-            if (error != null)
-                throw new Exception("in the dialog: " + error.Message, error);
             return result;
         }
 
