@@ -1,6 +1,6 @@
 // Stand-in for the DALI master hardware: a simulated DALI master with control gear (IEC 62386-102).
 //
-// Speaks the master's serial protocol on stdin/stdout (DESIGN.md section 2): per request 3 bytes in,
+// Speaks the master's serial protocol on stdin/stdout: per request 3 bytes in,
 // 2 bytes out. 'S' addr data sends one forward frame to every gear and replies (0,0) no answer,
 // (1,byte) one answer (or all answers equal), (2,0) different answers; 'V' 0 0 replies (1,10);
 // anything else (0,0). Arguments: one per gear, its short address 0..63 or '-' for none.
