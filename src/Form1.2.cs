@@ -652,7 +652,7 @@ namespace DALI
             {
                 if (radioActual.Checked == radioFlg) /* then... */
                 {
-                    CmdList.CWrite_ManCmd(0x21, adrFlag, 44);
+                    CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
                 else /* else... */
                 {
@@ -666,7 +666,7 @@ namespace DALI
             {
                 if (radioActual.Checked == radioFlg) /* then... */
                 {
-                    CmdList.CWrite_ManCmd(0x21, adrFlag, 45);
+                    CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
                 else /* else... */
                 {

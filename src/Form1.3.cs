@@ -343,9 +343,14 @@ namespace DALI
 			data = data + ( this.textBoxSS14.Text + "," );
 			data = data + ( this.textBoxSS15.Text );
 
-			sw.WriteLine(data);
-
-			sw.Close();
+			try
+			{
+				sw.WriteLine(data);
+			}
+			finally
+			{
+				sw.Close();
+			}
 			return true;
 		}
 		/// <summary>
@@ -829,7 +834,7 @@ namespace DALI
 				if ( this.arGroup[i] == null )
 					continue;
 				//	Empty
-				if ( this.arGroup[i].arSlave.Length == 0 )
+				if ( (this.arGroup[i].arSlave == null) || (this.arGroup[i].arSlave.Length == 0) )
 					continue;
 
 				nChild = nRoot.Nodes.Add(String.Format("Group {0:d}", i));
@@ -958,6 +963,9 @@ namespace DALI
 					return;
 				for(int i=0;i<Group.arSlave.Length;i++)
 				{
+					//	null
+					if ( Group.arSlave[i] == null )
+						continue;
 					// Query
 					this.QuerySlave(Group.arSlave[i].Address);
 				}
@@ -978,6 +986,9 @@ namespace DALI
 						return;
 					for(int j=0;j<ErrGroup.arSlave.Length;j++)
 					{
+						//	null
+						if ( ErrGroup.arSlave[j] == null )
+							continue;
 						// Query
 						this.QuerySlave(ErrGroup.arSlave[j].Address);
 					}
