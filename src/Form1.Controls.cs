@@ -14,12 +14,12 @@ namespace DALI
             setting = new CSetting();
             // The log window opens at start only when the setting reads exactly "Load". Otherwise
             // logform stays null until the Log menu creates it.
-            if (setting.GetString("LogStart") == "Load") /* then... */
+            if (setting.GetString("LogStart") == "Load")
             {
                 logform = new frmLog();
                 logform.Show();
             }
-            if (setting.GetString("TestSequence") == "Enable") /* then... */
+            if (setting.GetString("TestSequence") == "Enable")
 			{
 				testToolStripMenuItem.Visible = true;
 			}
@@ -139,7 +139,7 @@ namespace DALI
             // group, 127 broadcast, and any other value disables everything.
             int selectFlg = getSelectedAddress(SelectNode);
             
-            if (selectFlg >= 0 && selectFlg <= 63) /* then... */
+            if (selectFlg >= 0 && selectFlg <= 63)
             {
                 keyCode = 3;
 
@@ -147,19 +147,19 @@ namespace DALI
                 // character, so node labels must keep that fixed prefix width.
                 adrValue = Convert.ToInt16(SelectNode.Substring(8));
             }
-            else if (selectFlg >= 64 && selectFlg <= 79) /* then... */
+            else if (selectFlg >= 64 && selectFlg <= 79)
             {
                 keyCode = 2;
 
                 CreateQueryView();
             }
-            else if (selectFlg == 127) /* then... */
+            else if (selectFlg == 127)
             {
                 keyCode = 1;
 
                 CreateQueryView();
             }
-            else /* else... */
+            else
             {
                 keyCode = 0;
             }
@@ -185,11 +185,11 @@ namespace DALI
                         // An empty box leaves Direct disabled. Convert.ToUInt32 throws on
                         // non-numeric text, and a value of 256 or more leaves the button as it
                         // was.
-                        if (txtDirectValue.Text == "")/* then...*/
+                        if (txtDirectValue.Text == "")
                         {
                             btnDirect.Enabled = false;
                         }
-                        else if (Convert.ToUInt32(txtDirectValue.Text) >= 0 && Convert.ToUInt32(txtDirectValue.Text) < 256)/* then...*/
+                        else if (Convert.ToUInt32(txtDirectValue.Text) >= 0 && Convert.ToUInt32(txtDirectValue.Text) < 256)
                         {
                             btnDirect.Enabled = true;
                         }
@@ -222,20 +222,20 @@ namespace DALI
                 case 3:
                     {
                         //comboBox 短アドレス用バナー
-                        if (arSlave[adrValue].Fadetime != -1) /* then... */
+                        if (arSlave[adrValue].Fadetime != -1)
                         {
                             btnSetFadeTime.Enabled = true;
                         }
-                        else /* else... */
+                        else
                         {
                             btnSetFadeTime.Enabled = false;
                         }
 
-                        if (arSlave[adrValue].Faderate != -1) /* then... */
+                        if (arSlave[adrValue].Faderate != -1)
                         {
                             btnSetFadeRate.Enabled = true;
                         }
-                        else /* else... */
+                        else
                         {
                             btnSetFadeRate.Enabled = false;
                         }
@@ -390,7 +390,7 @@ namespace DALI
             {
                 // The tree is rebuilt only when the bus connection is open. The query view is
                 // rebuilt either way.
-                if (CDALIControl.OpenFlg == 1) /* then... */
+                if (CDALIControl.OpenFlg == 1)
                 {
                     Update_TreeView();
                 }
@@ -412,7 +412,7 @@ namespace DALI
 
             if (BinCommand.ShowDialog() != DialogResult.OK) // frmBinCommand表示　閉じた場合、以下が実行される             
             {
-                if (CDALIControl.OpenFlg == 1) /* then... */
+                if (CDALIControl.OpenFlg == 1)
                 {
                     Update_TreeView();
                 }
@@ -432,7 +432,7 @@ namespace DALI
             MakeAdrress.ShowDialog();
             // The flag is static on frmAddressAlloc, so it keeps its value from an earlier run of
             // the dialog as well.
-            if (frmAddressAlloc.RAFlg == 1) /* then... */
+            if (frmAddressAlloc.RAFlg == 1)
             {
                 // Rebuilds the device arrays from the addresses the allocation found before
                 // redrawing the tree that lists them.
@@ -460,7 +460,7 @@ namespace DALI
             adrArray[0] = -1;
             MakeAdrress.selectedAdr = adrArray;
             MakeAdrress.ShowDialog();
-            if (MakeAdrress.DirFlg == 1) /* then... */
+            if (MakeAdrress.DirFlg == 1)
             {
                 CreateArrays_Limit(MakeAdrress.HitAdd);
                 Update_TreeView();
@@ -472,11 +472,11 @@ namespace DALI
         {
             // A closed log window is disposed and cannot be shown again, so a new one is created
             // in both the null and the disposed case.
-            if (logform == null) /* then... */
+            if (logform == null)
             {
                 logform = new frmLog();
             }
-            if (logform.IsDisposed) /* then... */
+            if (logform.IsDisposed)
             {
                 logform = new frmLog();
             }
@@ -499,10 +499,10 @@ namespace DALI
         private void cmbFadeTime_SelectionChangeCommitted(object sender, EventArgs e) {
             // A selection is not enough. For the "DALI " node type the button is turned off again,
             // so only group, broadcast or device nodes can set fade.
-            if (cmbFadeTime.Text != "") /* then... */
+            if (cmbFadeTime.Text != "")
             {
                 btnSetFadeTime.Enabled = true;
-                if (Nodetype == "DALI ") /* then... */
+                if (Nodetype == "DALI ")
                 {
                     btnSetFadeTime.Enabled = false;
                 }
@@ -510,10 +510,10 @@ namespace DALI
         }
         //Faderateの場合
         private void cmbFadeRate_SelectionChangeCommitted(object sender, EventArgs e) {
-            if (cmbFadeRate.Text != "") /* then... */
+            if (cmbFadeRate.Text != "")
             {
                 btnSetFadeRate.Enabled = true;
-                if (Nodetype == "DALI ") /* then... */
+                if (Nodetype == "DALI ")
                 {
                     btnSetFadeRate.Enabled = false;
                 }
@@ -534,15 +534,15 @@ namespace DALI
             // Address byte: a short address a becomes (a << 1) | 1, so 5 gives 11. A group g
             // becomes (g << 1) | 128 | 1, so 64 gives 129 and 65 gives 131. Broadcast is 255. If
             // nothing matches, the value stays 0.
-            if (0 <= selectFlg && selectFlg <= 63) /* then... */
+            if (0 <= selectFlg && selectFlg <= 63)
             {
                 adrFlag = (selectFlg << 1) | 1;
             }
-            else if (64 <= selectFlg && selectFlg <= 79) /* then... */
+            else if (64 <= selectFlg && selectFlg <= 79)
             {
                 adrFlag = (selectFlg << 1) | 128 | 1;
             }
-            else if (selectFlg == 127) /* then... */
+            else if (selectFlg == 127)
             {
                 adrFlag = 255;
             }
@@ -563,15 +563,15 @@ namespace DALI
 
             selectFlg = getSelectedAddress("");
 
-            if (0 <= selectFlg && selectFlg <= 63) /* then... */
+            if (0 <= selectFlg && selectFlg <= 63)
             {
                 adrFlag = (selectFlg << 1) | 1;
             }
-            else if (64 <= selectFlg && selectFlg <= 79) /* then... */
+            else if (64 <= selectFlg && selectFlg <= 79)
             {
                 adrFlag = (selectFlg << 1) | 128 | 1;
             }
-            else if (selectFlg == 127) /* then... */
+            else if (selectFlg == 127)
             {
                 adrFlag = 255;
             }
@@ -602,28 +602,28 @@ namespace DALI
             selectedString = cmbSelectSetting.Text;
 
             // Same address encoding as the fade buttons, held in a byte here. Broadcast 255 fits.
-            if (selectFlg == 127) /* then... */
+            if (selectFlg == 127)
             {
                 adrFlag = 255;
             }
-            else if (64 <= selectFlg && selectFlg <= 79) /* then... */
+            else if (64 <= selectFlg && selectFlg <= 79)
             {
                 adrFlag = (byte)((selectFlg << 1) | 128 | 1);
             }
-            else if (0 <= selectFlg && selectFlg <= 63) /* then... */
+            else if (0 <= selectFlg && selectFlg <= 63)
             {
                 adrFlag = (byte)((selectFlg << 1) | 1);
             }
 
             // The setting combo text is matched only by its first three characters, so renamed
             // items must keep these prefixes.
-            if (selectedString.Substring(0, 3) == "Max") /* then... */
+            if (selectedString.Substring(0, 3) == "Max")
             {
-                if (radioActual.Checked == radioFlg) /* then... */
+                if (radioActual.Checked == radioFlg)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
-                else /* else... */
+                else
                 {
                     // Convert.ToInt32 throws on empty or non-numeric text, and no store command is
                     // sent in that case.
@@ -634,13 +634,13 @@ namespace DALI
                 // Must follow the value step above; it commits whichever value was just loaded.
                 CmdList.CWrite_ManCmd((byte)0x2A, adrFlag, 42);
             }
-            else if (selectedString.Substring(0, 3) == "Min") /* then... */
+            else if (selectedString.Substring(0, 3) == "Min")
             {
-                if (radioActual.Checked == radioFlg) /* then... */
+                if (radioActual.Checked == radioFlg)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
-                else /* else... */
+                else
                 {
                     data = Convert.ToInt32(txtSettingValue.Text);
                     CmdList.CWrite_ManCmd(0x101, 0x0, data);
@@ -648,13 +648,13 @@ namespace DALI
 
                 CmdList.CWrite_ManCmd((byte)0x2B, adrFlag, 43);
             }
-            else if (selectedString.Substring(0, 3) == "Sys") /* then... */
+            else if (selectedString.Substring(0, 3) == "Sys")
             {
-                if (radioActual.Checked == radioFlg) /* then... */
+                if (radioActual.Checked == radioFlg)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
-                else /* else... */
+                else
                 {
                     data = Convert.ToInt32(txtSettingValue.Text);
                     CmdList.CWrite_ManCmd(0x101, 0x0, data);
@@ -662,13 +662,13 @@ namespace DALI
 
                 CmdList.CWrite_ManCmd((byte)0x2C, adrFlag, 44);
             }
-            else if (selectedString.Substring(0, 3) == "Pow") /* then... */
+            else if (selectedString.Substring(0, 3) == "Pow")
             {
-                if (radioActual.Checked == radioFlg) /* then... */
+                if (radioActual.Checked == radioFlg)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
-                else /* else... */
+                else
                 {
                     data = Convert.ToInt32(txtSettingValue.Text);
                     CmdList.CWrite_ManCmd(0x101, 0x0, data);
@@ -686,10 +686,10 @@ namespace DALI
 
             saveFileDialog1.Filter = "CSV形式(*.csv)|*.csv";
 
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK) /* then... */
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
             {
             }
-            else /* else... */
+            else
             {
                 SaveCsvFile(saveFileDialog1.FileName);
                 this.fileName = saveFileDialog1.FileName;
@@ -703,10 +703,10 @@ namespace DALI
 
             openFileDialog1.Filter = "CSV形式(*.csv)|*.csv";
 
-            if (openFileDialog1.ShowDialog() != DialogResult.OK) /* then... */
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
             {
             }
-            else /* else... */
+            else
             {
                 // Every scene is marked changed after loading, so the next Set sends all sixteen
                 // levels from the file.
@@ -749,15 +749,15 @@ namespace DALI
             int selectFlg_Adr = getSelectedAddress("");
 
 
-            if (0 <= selectFlg_Adr && selectFlg_Adr <= 63) /* then... */
+            if (0 <= selectFlg_Adr && selectFlg_Adr <= 63)
             {
                 adrFlag = (selectFlg_Adr << 1) | 1;
             }
-            else if (64 <= selectFlg_Adr && selectFlg_Adr <= 79) /* then... */
+            else if (64 <= selectFlg_Adr && selectFlg_Adr <= 79)
             {
                 adrFlag = (selectFlg_Adr << 1) | 128 | 1;
             }
-            else if (selectFlg_Adr == 127) /* then... */
+            else if (selectFlg_Adr == 127)
             {
                 // For broadcast this works out to 255: 127 << 1 is 254, and OR-ing 254 and 1 gives
                 // 255. It is the same byte the other handlers use.
@@ -1099,15 +1099,15 @@ namespace DALI
         {
             int adrFlag = 0;
 
-            if (0 <= selectFlg && selectFlg <= 63) /* then... */
+            if (0 <= selectFlg && selectFlg <= 63)
             {
                 adrFlag = (selectFlg << 1) | 1;
             }
-            else if (64 <= selectFlg && selectFlg <= 79) /* then... */
+            else if (64 <= selectFlg && selectFlg <= 79)
             {
                 adrFlag = (selectFlg << 1) | 128 | 1;
             }
-            else if (selectFlg == 127) /* then... */
+            else if (selectFlg == 127)
             {
                 adrFlag = 255;
             }
@@ -1119,27 +1119,27 @@ namespace DALI
         {
             int command = 0;
 
-            if (sender == btnUp) /* then... */
+            if (sender == btnUp)
             {
                 command = 1;
             }
-            else if (sender == btnDown) /* then... */
+            else if (sender == btnDown)
             {
                 command = 2;
             }
-            else if (sender == btnStepup) /* then... */
+            else if (sender == btnStepup)
             {
                 command = 3;
             }
-            else if (sender == btnStepdown) /* then... */
+            else if (sender == btnStepdown)
             {
                 command = 4;
             }
-            else if (sender == btnMax) /* then... */
+            else if (sender == btnMax)
             {
                 command = 5;
             }
-            else if (sender == btnMin) /* then... */
+            else if (sender == btnMin)
             {
                 command = 6;
             }
@@ -1166,15 +1166,15 @@ namespace DALI
         //ダイレクト値の入力チェック (0～255でDirectボタン有効)
         private void txtDirectValue_TextChanged(object sender, EventArgs e)
         {
-            if (Check_input(txtDirectValue.Text, 1) == false) /* then... */
+            if (Check_input(txtDirectValue.Text, 1) == false)
             {
                 return;
             }
-            if (txtDirectValue.Text == "") /* then... */
+            if (txtDirectValue.Text == "")
             {
                 btnDirect.Enabled = false;
             }
-            else /* else... */
+            else
             {
                 btnDirect.Enabled = (Convert.ToUInt32(txtDirectValue.Text) < 256);
             }
@@ -1191,11 +1191,11 @@ namespace DALI
         {
             int selectFlg = getSelectedAddress("");
 
-            if (cmbSelectSetting.SelectedIndex >= 0 && ((0 <= selectFlg && selectFlg <= 79) || selectFlg == 127)) /* then... */
+            if (cmbSelectSetting.SelectedIndex >= 0 && ((0 <= selectFlg && selectFlg <= 79) || selectFlg == 127))
             {
                 btnSetting.Enabled = true;
             }
-            else /* else... */
+            else
             {
                 btnSetting.Enabled = false;
             }
@@ -1207,7 +1207,7 @@ namespace DALI
             int group;
             string answer = Microsoft.VisualBasic.Interaction.InputBox("Group (0-15)", title, "", -1, -1);
 
-            if (int.TryParse(answer, out group) && group >= 0 && group <= 15) /* then... */
+            if (int.TryParse(answer, out group) && group >= 0 && group <= 15)
             {
                 CmdList.CWrite_ManCmd(command + group, GetAdrFlag(getSelectedAddress("")), command + group);
                 refreshToolStripMenuItem_Click(this, EventArgs.Empty);
@@ -1237,7 +1237,7 @@ namespace DALI
             MakeAdrress.logform = logform;
             MakeAdrress.selectedAdr = new int[] { getSelectedAddress("") };
             MakeAdrress.ShowDialog();
-            if (MakeAdrress.DirFlg == 1) /* then... */
+            if (MakeAdrress.DirFlg == 1)
             {
                 CreateArrays_Limit(MakeAdrress.HitAdd);
                 Update_TreeView();
@@ -1250,7 +1250,7 @@ namespace DALI
         {
             string portName = Microsoft.VisualBasic.Interaction.InputBox("Port", "Serial", daliControl.PortName, -1, -1);
 
-            if (portName != "") /* then... */
+            if (portName != "")
             {
                 daliControl.Stop();
                 daliControl.Start(portName);
@@ -1263,7 +1263,7 @@ namespace DALI
         {
             int selectFlg = getSelectedAddress("");
 
-            if (selectFlg < 0 || txtDirectValue.Text == "") /* then... */
+            if (selectFlg < 0 || txtDirectValue.Text == "")
             {
                 return;
             }
