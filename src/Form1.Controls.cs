@@ -552,7 +552,7 @@ namespace DALI
             CmdList.CWrite_ManCmd(0x101, 0x0, data);
             // 46 (0x2E) stores the previously sent value as the fade time of the addressed
             // devices.
-            CmdList.CWrite_ManCmd((byte)46, adrFlag, 46);
+            CmdList.CWrite_ManCmd(46, adrFlag, 46);
         }
 
         private void btnSetFadeRate_Click(object sender, EventArgs e)
@@ -578,7 +578,7 @@ namespace DALI
 
             CmdList.CWrite_ManCmd(0x101, 0x0, data);
             // 47 (0x2F) stores the previously sent value as the fade rate.
-            CmdList.CWrite_ManCmd((byte)47, adrFlag, 47);
+            CmdList.CWrite_ManCmd(47, adrFlag, 47);
         }
 
 
@@ -591,7 +591,7 @@ namespace DALI
         private void btnSetting_Click(object sender, EventArgs e)
         {
             bool radioFlg = true;
-            byte adrFlag = 0x00;
+            int adrFlag = 0x00;
             int data;
             int selectFlg;
             string selectedString = null;
@@ -601,18 +601,18 @@ namespace DALI
             selectFlg = getSelectedAddress("");
             selectedString = cmbSelectSetting.Text;
 
-            // Same address encoding as the fade buttons, held in a byte here. Broadcast 255 fits.
+            // Same address encoding as the fade buttons.
             if (selectFlg == 127)
             {
                 adrFlag = 255;
             }
             else if (64 <= selectFlg && selectFlg <= 79)
             {
-                adrFlag = (byte)((selectFlg << 1) | 128 | 1);
+                adrFlag = (selectFlg << 1) | 128 | 1;
             }
             else if (0 <= selectFlg && selectFlg <= 63)
             {
-                adrFlag = (byte)((selectFlg << 1) | 1);
+                adrFlag = (selectFlg << 1) | 1;
             }
 
             // The setting combo text is matched only by its first three characters, so renamed
@@ -632,7 +632,7 @@ namespace DALI
                 }
 
                 // Must follow the value step above; it commits whichever value was just loaded.
-                CmdList.CWrite_ManCmd((byte)0x2A, adrFlag, 42);
+                CmdList.CWrite_ManCmd(0x2A, adrFlag, 42);
             }
             else if (selectedString.Substring(0, 3) == "Min")
             {
@@ -646,7 +646,7 @@ namespace DALI
                     CmdList.CWrite_ManCmd(0x101, 0x0, data);
                 }
 
-                CmdList.CWrite_ManCmd((byte)0x2B, adrFlag, 43);
+                CmdList.CWrite_ManCmd(0x2B, adrFlag, 43);
             }
             else if (selectedString.Substring(0, 3) == "Sys")
             {
@@ -660,7 +660,7 @@ namespace DALI
                     CmdList.CWrite_ManCmd(0x101, 0x0, data);
                 }
 
-                CmdList.CWrite_ManCmd((byte)0x2C, adrFlag, 44);
+                CmdList.CWrite_ManCmd(0x2C, adrFlag, 44);
             }
             else if (selectedString.Substring(0, 3) == "Pow")
             {
@@ -674,7 +674,7 @@ namespace DALI
                     CmdList.CWrite_ManCmd(0x101, 0x0, data);
                 }
 
-                CmdList.CWrite_ManCmd((byte)0x2D, adrFlag, 45);
+                CmdList.CWrite_ManCmd(0x2D, adrFlag, 45);
             }
         }
         //SaveButton
@@ -789,7 +789,7 @@ namespace DALI
                     selectFlg = s + 0x40;//0x40:Scene0他のConstantで
 
                     CmdList.CWrite_ManCmd(0x101, 0, data);
-                    CmdList.CWrite_ManCmd((byte)selectFlg, adrFlag, selectFlg);//ブロードキャスト
+                    CmdList.CWrite_ManCmd(selectFlg, adrFlag, selectFlg);//ブロードキャスト
                    }
                 else if (arCheckBoxA[s].Checked == true)
                 {
@@ -797,14 +797,14 @@ namespace DALI
                     // 0x21 copies the device's current level into the value register, and the
                     // scene store after it then saves that level.
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 0x21);
-                    CmdList.CWrite_ManCmd((byte)selectFlg, adrFlag, selectFlg);//ブロードキャスト
+                    CmdList.CWrite_ManCmd(selectFlg, adrFlag, selectFlg);//ブロードキャスト
                     }
                 else if (arCheckBoxR[s].Checked == true) 
                 {
                     // 0x50 + n removes the device from scene n and needs no value, so nothing is
                     // sent before it.
                     selectFlg = s + 0x50;//0x50:Scene0他のConstantで
-                    CmdList.CWrite_ManCmd((byte)selectFlg, adrFlag, selectFlg);
+                    CmdList.CWrite_ManCmd(selectFlg, adrFlag, selectFlg);
                    }
                 }
             }

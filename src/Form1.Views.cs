@@ -422,12 +422,12 @@ namespace DALI
 
 			for ( i = 0; i < strF.Length; i++ )			
 			{
-				this.cmbFadeTime.Items.Add((object)strF[i]);
+				this.cmbFadeTime.Items.Add(strF[i]);
 			}
 
 			for ( i = 0; i < strR.Length; i++ )			
 			{
-				this.cmbFadeRate.Items.Add((object)strR[i]);
+				this.cmbFadeRate.Items.Add(strR[i]);
 			}
 		}
 
