@@ -143,12 +143,7 @@ namespace DALI
         public String CmdToStringBased2(Int32 cmd1, Int32 cmd2)
         {
             String str = null;
-            String strOv = null;
             String strOut = null;
-
-            str = "";
-            strOv = "";
-            strOut = "";
 
             str = System.Convert.ToString(cmd1, 2).PadLeft(8, '0');
             strOut = str;

@@ -378,8 +378,7 @@ namespace DALI
         // ManualCommandメニューの処理
         public void manualCommandToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmManCommand ManCommand = null;
-            ManCommand = new frmManCommand();
+            frmManCommand ManCommand = new frmManCommand();
 
             ManCommand.clsCmdlist = CmdList;
             ManCommand.clsDALIControl = daliControl;
@@ -403,8 +402,7 @@ namespace DALI
         // BinaryCodeメニューの処理
         private void codeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmBinCommand BinCommand = null;
-            BinCommand = new frmBinCommand();
+            frmBinCommand BinCommand = new frmBinCommand();
 
             BinCommand.clsCmdlist = CmdList;
             BinCommand.clsDALIControl = daliControl;
@@ -422,8 +420,7 @@ namespace DALI
         // Random Adress Allocationメニューの処理
         private void randomAdressAllocationToolStripMenuItem_Click(object sender, EventArgs e) // frmAddressAlloc表示　閉じた場合、以下が実行される
         {
-            frmAddressAlloc MakeAdrress = null;
-            MakeAdrress = new frmAddressAlloc();
+            frmAddressAlloc MakeAdrress = new frmAddressAlloc();
 
             MakeAdrress.clsCmdlist = CmdList;
             MakeAdrress.clsDALIControl = daliControl;
@@ -445,10 +442,8 @@ namespace DALI
         // Direct Adress Allocationメニューの処理
         private void directAddressAllocationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmDirectAlloc MakeAdrress = null;
-            int[] adrArray = null;
-            MakeAdrress = new frmDirectAlloc();
-            adrArray = new int[1];
+            frmDirectAlloc MakeAdrress = new frmDirectAlloc();
+            int[] adrArray = new int[1];
 
             int selectFlg = getSelectedAddress("");
 
@@ -590,13 +585,10 @@ namespace DALI
         /// </summary>
         private void btnSetting_Click(object sender, EventArgs e)
         {
-            bool radioFlg = true;
             int adrFlag = 0x00;
             int data;
             int selectFlg;
             string selectedString = null;
-
-            data = 0;
 
             selectFlg = getSelectedAddress("");
             selectedString = cmbSelectSetting.Text;
@@ -619,7 +611,7 @@ namespace DALI
             // items must keep these prefixes.
             if (selectedString.Substring(0, 3) == "Max")
             {
-                if (radioActual.Checked == radioFlg)
+                if (radioActual.Checked)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
@@ -636,7 +628,7 @@ namespace DALI
             }
             else if (selectedString.Substring(0, 3) == "Min")
             {
-                if (radioActual.Checked == radioFlg)
+                if (radioActual.Checked)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
@@ -650,7 +642,7 @@ namespace DALI
             }
             else if (selectedString.Substring(0, 3) == "Sys")
             {
-                if (radioActual.Checked == radioFlg)
+                if (radioActual.Checked)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
@@ -664,7 +656,7 @@ namespace DALI
             }
             else if (selectedString.Substring(0, 3) == "Pow")
             {
-                if (radioActual.Checked == radioFlg)
+                if (radioActual.Checked)
                 {
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 33);
                 }
@@ -681,8 +673,7 @@ namespace DALI
         private void btnSaveScene_Click(object sender, EventArgs e)
         {
             //ダイアログボックスで保存場所を指定して保存
-            SaveFileDialog saveFileDialog1 = null;
-            saveFileDialog1 = new SaveFileDialog();
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 
             saveFileDialog1.Filter = "CSV形式(*.csv)|*.csv";
 
@@ -698,8 +689,7 @@ namespace DALI
         //Loadbutton
         private void btnLoadScene_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog1 = null;
-            openFileDialog1 = new OpenFileDialog();
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
             openFileDialog1.Filter = "CSV形式(*.csv)|*.csv";
 
@@ -775,7 +765,6 @@ namespace DALI
                  if (arTextBox[s].Enabled == true)
                    {
                     //データの入力処理
-                    data = 0;
                     // An empty box is sent as 0 and written back, so the screen shows what was
                     // stored.
                     if (arTextBox[s].Text == "") {
@@ -1229,8 +1218,7 @@ namespace DALI
         //Change Short Addressメニューの処理 (選択したアドレスでfrmDirectAlloc表示)
         private void changeShortAddressToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmDirectAlloc MakeAdrress = null;
-            MakeAdrress = new frmDirectAlloc();
+            frmDirectAlloc MakeAdrress = new frmDirectAlloc();
 
             MakeAdrress.clsCmdlist = CmdList;
             MakeAdrress.clsDALIControl = daliControl;

@@ -321,7 +321,6 @@ namespace DALI
 			string data = null;
 			System.IO.StreamWriter sw = null;
 
-			data = "";
 			sw = new System.IO.StreamWriter(path, false, System.Text.Encoding.GetEncoding("shift-jis"));
 
 			// Order is scene 0 through 15 with no trailing comma, giving exactly sixteen fields,
@@ -584,7 +583,6 @@ namespace DALI
 			int index;
 			ListViewItem itm = null;
 
-			sValue = null;
 			Slave = this.arSlave[address];
 
 			if ( Slave == null )
@@ -813,14 +811,9 @@ namespace DALI
 			int i, j;
 			TreeNode nRoot = null;
 			TreeNode nChild = null;
-			Cursor myCurosr;
-			int count=0,iret=0;
-			sbyte HardError = 0;
-			int ActualLevel=0;
 			int Version=0;
 
 			treeView1.Nodes.Clear();
-			myCurosr = this.Cursor;
 			Cursor.Current = Cursors.WaitCursor;
 			Version = this.daliControl.GetVersion();
 			nRoot = treeView1.Nodes.Add(String.Format("DALI Master Ver.{0:d}.{1:d}",(Version/10)&0xf,(Version%10)&0xf));
@@ -845,7 +838,6 @@ namespace DALI
 						continue;
 
 					nChild.Nodes.Add(String.Format("Address {0:d}", this.arGroup[i].arSlave[j].Address));
-					count++;
 
 				}
 				nChild.Expand();
@@ -864,7 +856,6 @@ namespace DALI
 				if ( this.arSlave[i].bGroupAssign == false )
 				{
 					nChild.Nodes.Add(String.Format("Address {0:d}", i ));
-					count++;
 				}
 			}
 			if (nChild.Nodes.Count == 0)
@@ -873,7 +864,6 @@ namespace DALI
 			}
 
 			nRoot.Expand();
-			myCurosr = this.Cursor;
 			Cursor.Current = Cursors.Default;
 
 		}
@@ -884,15 +874,12 @@ namespace DALI
 		/// </summary>
 		private void contextMenuStrip1_Opening(object sender, CancelEventArgs e)
 		{
-			ToolStripItem item = null;
 			TreeViewHitTestInfo hitTest = null;
 			string TreeName = null;
 			
-			Cursor myCurosr ;
 			Point pt;
 			Point ptClient;
 
-			myCurosr = this.treeView1.Cursor;
 			pt = Cursor.Position;
 			ptClient = this.treeView1.PointToClient(pt);
 			hitTest = this.treeView1.HitTest(ptClient.X, ptClient.Y);
@@ -904,7 +891,6 @@ namespace DALI
 			}
 			else
 			{
-				item = null;
 				contextMenuStrip1.Items.Clear();
 
 				TreeName = hitTest.Node.Text;
@@ -913,19 +899,19 @@ namespace DALI
 				// texts must be at least five or seven characters to reach each test.
 				if (TreeName.Substring(0, 5) == "Broad")
 				{
-					item = contextMenuStrip1.Items.Add("&Add to Group", null, this.addToGroupToolStripMenuItem_Click);
-					item = contextMenuStrip1.Items.Add("&Remove from Group", null, this.removeFromGroupToolStripMenuItem_Click);
+					contextMenuStrip1.Items.Add("&Add to Group", null, this.addToGroupToolStripMenuItem_Click);
+					contextMenuStrip1.Items.Add("&Remove from Group", null, this.removeFromGroupToolStripMenuItem_Click);
 				}
 				else if (TreeName.Substring(0, 5) == "Group")
 				{
-					item = contextMenuStrip1.Items.Add("&Add to Group", null, this.addToGroupToolStripMenuItem_Click);
-					item = contextMenuStrip1.Items.Add("&Remove from Group", null, this.removeFromGroupToolStripMenuItem_Click);
+					contextMenuStrip1.Items.Add("&Add to Group", null, this.addToGroupToolStripMenuItem_Click);
+					contextMenuStrip1.Items.Add("&Remove from Group", null, this.removeFromGroupToolStripMenuItem_Click);
 				}
 				else if (TreeName.Substring(0, 7) == "Address")
 				{
-					item = contextMenuStrip1.Items.Add("&Add to Group", null, this.addToGroupToolStripMenuItem_Click);
-					item = contextMenuStrip1.Items.Add("&Remove", null, this.removeFromGroupToolStripMenuItem_Click);
-					item = contextMenuStrip1.Items.Add("&Query", null, this.queryToolStripMenuItem_Click);
+					contextMenuStrip1.Items.Add("&Add to Group", null, this.addToGroupToolStripMenuItem_Click);
+					contextMenuStrip1.Items.Add("&Remove", null, this.removeFromGroupToolStripMenuItem_Click);
+					contextMenuStrip1.Items.Add("&Query", null, this.queryToolStripMenuItem_Click);
 					contextMenuStrip1.Items.Add("&Change Short Address",null,this.changeShortAddressToolStripMenuItem_Click);
 
 				}
@@ -1039,7 +1025,6 @@ namespace DALI
 		private void contextMenuStrip2_Opening(object sender, CancelEventArgs e)
 		{
 			bool bEnable = true;
-			int selectedCount = this.listView1.SelectedItems.Count;
 			if(this.listView1.SelectedItems.Count == 0)
 				bEnable = false;
 			else if(this.listView1.SelectedItems[0].Text == "")
