@@ -418,7 +418,7 @@ namespace DALI
             }
         }
         // Random Adress Allocationメニューの処理
-        private void randomAdressAllocationToolStripMenuItem_Click(object sender, EventArgs e) // frmAddressAlloc表示　閉じた場合、以下が実行される
+        private void randomAddressAllocationToolStripMenuItem_Click(object sender, EventArgs e) // frmAddressAlloc表示　閉じた場合、以下が実行される
         {
             frmAddressAlloc MakeAdrress = new frmAddressAlloc();
 
@@ -733,25 +733,25 @@ namespace DALI
             // Sends only the scenes marked in arUpdateFlg, then clears every mark and resets the
             // label colours.
             int adrFlag = 0x00;
-            int selectFlg = 0;
+            int command = 0;
             int data;
 
-            int selectFlg_Adr = getSelectedAddress("");
+            int selectFlg = getSelectedAddress("");
 
 
-            if (0 <= selectFlg_Adr && selectFlg_Adr <= 63)
+            if (0 <= selectFlg && selectFlg <= 63)
             {
-                adrFlag = (selectFlg_Adr << 1) | 1;
+                adrFlag = (selectFlg << 1) | 1;
             }
-            else if (64 <= selectFlg_Adr && selectFlg_Adr <= 79)
+            else if (64 <= selectFlg && selectFlg <= 79)
             {
-                adrFlag = (selectFlg_Adr << 1) | 128 | 1;
+                adrFlag = (selectFlg << 1) | 128 | 1;
             }
-            else if (selectFlg_Adr == 127)
+            else if (selectFlg == 127)
             {
                 // For broadcast this works out to 255: 127 << 1 is 254, and OR-ing 254 and 1 gives
                 // 255. It is the same byte the other handlers use.
-                adrFlag = (selectFlg_Adr << 1) | 254 | 1;
+                adrFlag = (selectFlg << 1) | 254 | 1;
             }
             for (int s = 0; s < 16; ++s) 
             {
@@ -775,25 +775,25 @@ namespace DALI
 
                     // Scene n is stored with command 0x40 + n, so scene 3 uses 0x43. The range
                     // runs 0x40 to 0x4F for the sixteen scenes.
-                    selectFlg = s + 0x40;//0x40:Scene0他のConstantで
+                    command = s + 0x40;//0x40:Scene0他のConstantで
 
                     CmdList.CWrite_ManCmd(0x101, 0, data);
-                    CmdList.CWrite_ManCmd(selectFlg, adrFlag, selectFlg);//ブロードキャスト
+                    CmdList.CWrite_ManCmd(command, adrFlag, command);//ブロードキャスト
                    }
                 else if (arCheckBoxA[s].Checked == true)
                 {
-                    selectFlg = s + 0x40;
+                    command = s + 0x40;
                     // 0x21 copies the device's current level into the value register, and the
                     // scene store after it then saves that level.
                     CmdList.CWrite_ManCmd(0x21, adrFlag, 0x21);
-                    CmdList.CWrite_ManCmd(selectFlg, adrFlag, selectFlg);//ブロードキャスト
+                    CmdList.CWrite_ManCmd(command, adrFlag, command);//ブロードキャスト
                     }
                 else if (arCheckBoxR[s].Checked == true) 
                 {
                     // 0x50 + n removes the device from scene n and needs no value, so nothing is
                     // sent before it.
-                    selectFlg = s + 0x50;//0x50:Scene0他のConstantで
-                    CmdList.CWrite_ManCmd(selectFlg, adrFlag, selectFlg);
+                    command = s + 0x50;//0x50:Scene0他のConstantで
+                    CmdList.CWrite_ManCmd(command, adrFlag, command);
                    }
                 }
             }

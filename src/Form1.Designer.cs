@@ -230,7 +230,7 @@ namespace DALI
 
             this.randomAddressAllocationToolStripMenuItem.Name = "randomAddressAllocationToolStripMenuItem";
             this.randomAddressAllocationToolStripMenuItem.Text = "&Random Address Allocation";
-            this.randomAddressAllocationToolStripMenuItem.Click += new System.EventHandler(this.randomAdressAllocationToolStripMenuItem_Click);
+            this.randomAddressAllocationToolStripMenuItem.Click += new System.EventHandler(this.randomAddressAllocationToolStripMenuItem_Click);
 
             this.directAddressAllocationToolStripMenuItem.Name = "directAddressAllocationToolStripMenuItem";
             this.directAddressAllocationToolStripMenuItem.Text = "&Direct Address Allocation";

@@ -932,7 +932,6 @@ namespace DALI
 		{
 			int address = 0;
 			CGroup Group = null;
-			CGroup ErrGroup = null;
 			
 			address = this.getSelectedAddress("");
 
@@ -961,22 +960,22 @@ namespace DALI
 				// Broad Cast
 				for(int i=0;i<16;i++)
 				{
- 					ErrGroup = this.arGroup[i];
+ 					Group = this.arGroup[i];
 					//	null
-					if ( ErrGroup == null)
+					if ( Group == null)
 						continue;
 					
 					// A group with a null member array ends the whole broadcast query without
 					// refreshing the table, rather than skipping just that group.
-					if ( ErrGroup.arSlave == null )
+					if ( Group.arSlave == null )
 						return;
-					for(int j=0;j<ErrGroup.arSlave.Length;j++)
+					for(int j=0;j<Group.arSlave.Length;j++)
 					{
 						//	null
-						if ( ErrGroup.arSlave[j] == null )
+						if ( Group.arSlave[j] == null )
 							continue;
 						// Query
-						this.QuerySlave(ErrGroup.arSlave[j].Address);
+						this.QuerySlave(Group.arSlave[j].Address);
 					}
 				}
 			}
