@@ -42,7 +42,7 @@ class Gear
     public void SetLevel(int level)
     {
         PowerFailure = false;
-        if (level == 255) return;
+        if (level == None) return;
         if (level == 0) { Actual = 0; LimitError = false; return; }
         LimitError = level < Min || level > Max;
         Actual = Math.Max(Min, Math.Min(Max, level));
@@ -87,7 +87,7 @@ class Gear
             case 46: FadeTime = Math.Min(15, Dtr); break;
             case 47: FadeRate = Math.Max(1, Math.Min(15, Dtr)); break;
             case 128:
-                if (Dtr == 0xFF) Short = None;
+                if (Dtr == None) Short = None;
                 else if ((Dtr & 0x81) == 0x01) Short = Dtr >> 1;
                 break;
             case 144:
@@ -163,7 +163,7 @@ class DaliBus
         return answers;
     }
 
-    static int ShortFromData(int d) { return d == 0xFF ? Gear.None : (d & 0x81) == 0x01 ? d >> 1 : -1; }
+    static int ShortFromData(int d) { return d == Gear.None ? Gear.None : (d & 0x81) == 0x01 ? d >> 1 : -1; }
 
     static void Special(int a, int d, List<int> answers)
     {
@@ -175,7 +175,7 @@ class DaliBus
             case 0xC5: foreach (var g in gear) g.Dtr2 = d; return;
             case 0xA5:                                       // INITIALISE (second of the pair)
                 foreach (var g in gear)
-                    if (d == 0x00 || (d == 0xFF && g.Short == Gear.None) || ((d & 0x81) == 0x01 && g.Short == d >> 1))
+                    if (d == 0x00 || (d == Gear.None && g.Short == Gear.None) || ((d & 0x81) == 0x01 && g.Short == d >> 1))
                     { g.Initialise = true; g.Withdrawn = false; }
                 return;
             case 0xA7:                                       // RANDOMISE (second of the pair)
@@ -199,8 +199,8 @@ class DaliBus
                 case 0xB3: g.Search = (g.Search & 0xFF00FF) | (d << 8); break;
                 case 0xB5: g.Search = (g.Search & 0xFFFF00) | d; break;
                 case 0xB7: if (selected && ShortFromData(d) >= 0) g.Short = ShortFromData(d); break;
-                case 0xB9: if (d != 0xFF && g.Short == ShortFromData(d)) answers.Add(0xFF); break;
-                case 0xBB: if (selected) answers.Add(g.Short == Gear.None ? 0xFF : (g.Short << 1) | 1); break;
+                case 0xB9: if (d != Gear.None && g.Short == ShortFromData(d)) answers.Add(0xFF); break;
+                case 0xBB: if (selected) answers.Add(g.Short == Gear.None ? Gear.None : (g.Short << 1) | 1); break;
                 // 0xBD PHYSICAL SELECTION: accepted, no effect; 0xC1 ENABLE DEVICE TYPE: ignored.
             }
         }
