@@ -677,10 +677,7 @@ namespace DALI
 
             saveFileDialog1.Filter = "CSV形式(*.csv)|*.csv";
 
-            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
-            {
-            }
-            else
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 SaveCsvFile(saveFileDialog1.FileName);
                 this.fileName = saveFileDialog1.FileName;
@@ -693,10 +690,7 @@ namespace DALI
 
             openFileDialog1.Filter = "CSV形式(*.csv)|*.csv";
 
-            if (openFileDialog1.ShowDialog() != DialogResult.OK)
-            {
-            }
-            else
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // Every scene is marked changed after loading, so the next Set sends all sixteen
                 // levels from the file.
